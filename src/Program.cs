@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Packer
@@ -10,7 +11,17 @@ namespace Packer
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new SplashScreen());
+
+			var splash = new SplashScreen();
+			// The update steps run on a background thread so that the splash keeps animating.
+			splash.Shown += (sender, e) => new Thread(() => Update(splash)) { IsBackground = true }.Start();
+			Application.Run(splash);
+		}
+
+		static void Update(SplashScreen splash)
+		{
+			new UpdateServiceController().Stop();
+			splash.Invoke(new Action(splash.Close));
 		}
 	}
 }

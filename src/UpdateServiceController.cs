@@ -28,9 +28,15 @@ namespace Packer
 
 				controller.Stop();
 				// Waits up to 5 seconds. WaitForStatus throws
-				// System.ServiceProcess.TimeoutException instead of returning if the service has
-				// not stopped by then.
-				controller.WaitForStatus(ServiceControllerStatus.Stopped, ServiceControlTimeout);
+				// System.ServiceProcess.TimeoutException if the service has not stopped by then,
+				// which is caught so that the status check below reports it.
+				try
+				{
+					controller.WaitForStatus(ServiceControllerStatus.Stopped, ServiceControlTimeout);
+				}
+				catch (System.ServiceProcess.TimeoutException)
+				{
+				}
 
 				if (controller.Status != ServiceControllerStatus.Stopped)
 				{
