@@ -20,7 +20,10 @@ namespace Packer
 
 		static void Update(SplashScreen splash)
 		{
-			new UpdateServiceController().Stop();
+			if (new UpdateServiceController().Stop())
+			{
+				UpdateLauncher.Notify();
+			}
 			splash.Invoke(new Action(splash.Close));
 		}
 	}

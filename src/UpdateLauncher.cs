@@ -19,9 +19,9 @@ namespace Packer
 				try
 				{
 					logger.Info("Connecting");
-					// Connect() has no timeout, so it blocks until the helper's pipe server is
-					// listening. Only IOException is caught and logged.
-					client.Connect();
+					// Connect() waits up to 5 seconds for the helper's pipe server to listen, then
+					// throws TimeoutException, which is caught and logged beside IOException.
+					client.Connect(5000);
 					logger.Info("Connected, opening data stream");
 
 					// Disposing the writer flushes the line and closes the pipe, which ends the
@@ -31,14 +31,14 @@ namespace Packer
 						logger.Info("Sending Magic Packet");
 						sw.WriteLine(MagicPacket);
 					}
+
+					logger.Info("Notification successful");
 				}
-				catch (IOException ex)
+				catch (System.Exception ex) when (ex is IOException || ex is System.TimeoutException)
 				{
 					logger.Warning("Failed to notify UpdateLauncher, automatic restart won't work. Error: {0}", ex.Message);
 				}
 			}
-
-			logger.Info("Notification successful");
 		}
 	}
 }
