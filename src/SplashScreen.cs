@@ -19,6 +19,7 @@ namespace Packer
 			timer.Interval = 1000 / FramesPerSeconds;
 			timer.Tick += new System.EventHandler(this.Timer_Tick);
 			timer.Start();
+			Disposed += (sender, e) => timer.Dispose();
 
 			InitializeComponent();
 		}
@@ -28,7 +29,10 @@ namespace Packer
 			// Frame 59 wraps to 0. D5 pads 7 to "00007" to match the resource names.
 			frame = (frame + 1) % PictureNumber;
 			var key = string.Format(ImageName, frame.ToString("D5"));
+			var previous = animation.Image;
 			animation.Image = (System.Drawing.Image)Resources.ResourceManager.GetObject(key);
+			// Each lookup makes a new bitmap, so the one it replaces is freed here.
+			previous?.Dispose();
 		}
 
 		const int WS_EX_NOACTIVATE = 0x08000000;
